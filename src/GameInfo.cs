@@ -40,8 +40,7 @@ public class GameInfo : MonoBehaviour
 	{
 		GameObject timeObj = transform.FindChild( "BestTimeInfo" ).gameObject;
 
-		// Only the no-record case hides digits; a later non-empty call does not reactivate them
-		// here.
+		// No record hides the digits; a later non-empty call shows them again.
 		if (besttimestr.Length == 0)
 		{
 			for (int i = 0; i < 5; ++i)
@@ -52,6 +51,7 @@ public class GameInfo : MonoBehaviour
 		}
 		else
 		{
+			EnableChild(timeObj);
 			// Each character needs a matching NumN child, so "12:34" uses Num1..Num5 with Num3 as
 			// the colon.
 			for (int i = 0; i < besttimestr.Length; ++i)

@@ -11,13 +11,13 @@ public class GameTests
 	}
 
 	[Fact]
-	public void BestTimeIsDrawnAndEmptyHidesIt()
+	public void EmptyBestTimeHidesItUntilTheNextRecord()
 	{
 		GameInfo info = Program.BuildGameInfo();
-		info.DisplayBestTime("12:34");
-		Assert.Equal("num1_1 num1_2 num1_sign num1_3 num1_4", Program.Show(info, "BestTimeInfo"));
 		info.DisplayBestTime("");
 		Assert.Equal("- - - - -", Program.Show(info, "BestTimeInfo"));
+		info.DisplayBestTime("12:34");
+		Assert.Equal("num1_1 num1_2 num1_sign num1_3 num1_4", Program.Show(info, "BestTimeInfo"));
 	}
 
 	[Fact]
