@@ -60,15 +60,15 @@ public class GameInfo : MonoBehaviour
 				if (curstr != ":")
 				{
 					GameObject numObj = timeObj.transform.FindChild("Num" + (i + 1)).gameObject;
-					exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
-					numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("num1_" + besttimestr.Substring(i, 1)), false);
+					exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+					sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_" + besttimestr.Substring(i, 1)), false);
 				}
 				else
 				{
 					GameObject numObj = timeObj.transform.FindChild("Num" + (i + 1)).gameObject;
-					exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
+					exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
 					// A colon is drawn with the separator sprite instead of a digit sprite.
-					numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("num1_sign"), false);
+					sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_sign"), false);
 				}
 			}
 		}
@@ -87,14 +87,14 @@ public class GameInfo : MonoBehaviour
 			if (curstr != ":")
 			{
 				GameObject numObj = timeObj.transform.FindChild("Num" + (i + 1)).gameObject;
-				exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
-				numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("num1_" + besttimestr.Substring(i, 1)), false);
+				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_" + besttimestr.Substring(i, 1)), false);
 			}
 			else
 			{
 				GameObject numObj = timeObj.transform.FindChild("Num" + (i + 1)).gameObject;
-				exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
-				numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("num1_sign"), false);
+				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_sign"), false);
 			}
 
 		}
@@ -113,14 +113,14 @@ public class GameInfo : MonoBehaviour
 			if (i < count)
 			{
 				GameObject numObj = timeObj.transform.FindChild("Star" + (i + 1)).gameObject;
-				exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
-				numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("s_finish_star"), false);
+				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("s_finish_star"), false);
 			}
 			else
 			{
 				GameObject numObj = timeObj.transform.FindChild("Star" + (i + 1)).gameObject;
-				exSprite numsevert = numObj.GetComponent(typeof(exSprite)) as exSprite;
-				numsevert.SetSprite(numsevert.atlas, numsevert.atlas.GetIndexByName("s_finish_starSliver"), false);
+				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("s_finish_starSliver"), false);
 			}
 		}
 	}
