@@ -77,18 +77,18 @@ public class GameInfo : MonoBehaviour
 	/// <summary>
 	/// Same digit layout as the best-time panel, but under UseTimeInfo and never hiding slots.
 	/// </summary>
-	public void DisplayTime( string besttimestr )
+	public void DisplayTime( string timestr )
 	{
 		GameObject timeObj = transform.FindChild( "UseTimeInfo" ).gameObject;
 
-		for (int i = 0; i < besttimestr.Length; ++i)
+		for (int i = 0; i < timestr.Length; ++i)
 		{
-			string curstr = besttimestr.Substring(i, 1);
+			string curstr = timestr.Substring(i, 1);
 			if (curstr != ":")
 			{
 				GameObject numObj = timeObj.transform.FindChild("Num" + (i + 1)).gameObject;
 				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
-				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_" + besttimestr.Substring(i, 1)), false);
+				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("num1_" + timestr.Substring(i, 1)), false);
 			}
 			else
 			{
