@@ -106,20 +106,20 @@ public class GameInfo : MonoBehaviour
 	/// </summary>
 	public void DisplayStar(int count)
 	{
-		GameObject timeObj = transform.FindChild("UserStarInfo").gameObject;
+		GameObject starInfoObj = transform.FindChild("UserStarInfo").gameObject;
 
 		for (int i = 0; i < 5; ++i)
 		{	
 			if (i < count)
 			{
-				GameObject numObj = timeObj.transform.FindChild("Star" + (i + 1)).gameObject;
-				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				GameObject starObj = starInfoObj.transform.FindChild("Star" + (i + 1)).gameObject;
+				exSprite sprite = starObj.GetComponent(typeof(exSprite)) as exSprite;
 				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("s_finish_star"), false);
 			}
 			else
 			{
-				GameObject numObj = timeObj.transform.FindChild("Star" + (i + 1)).gameObject;
-				exSprite sprite = numObj.GetComponent(typeof(exSprite)) as exSprite;
+				GameObject starObj = starInfoObj.transform.FindChild("Star" + (i + 1)).gameObject;
+				exSprite sprite = starObj.GetComponent(typeof(exSprite)) as exSprite;
 				sprite.SetSprite(sprite.atlas, sprite.atlas.GetIndexByName("s_finish_starSliver"), false);
 			}
 		}
